@@ -25,8 +25,8 @@ public class LookX : MonoBehaviour
             if (this.smooth)
             {
                 Vector3 relativePos = this.target.position - this.transform.position;
-                Quaternion rotation = this.transform.rotation;
-                this.transform.rotation = rotation;
+                Quaternion rotation = Quaternion.LookRotation(relativePos);
+                this.transform.rotation = Quaternion.Slerp(this.transform.rotation, rotation, Time.deltaTime * this.damping);
             }
             else
             {

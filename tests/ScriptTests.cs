@@ -72,7 +72,10 @@ public class ScriptTests
         Assert.True(look.GetComponent<Rigidbody>().freezeRotation);
         look.target = new GameObject("Target").transform;
         look.target.position = new Vector3(15, 5, 0);
+        Assert.Equal("(0.00, 0.01, 0.00, 1.00)", this.Play(1 / 60f, look));
+        Assert.Equal("(0.00, 0.71, 0.00, 0.71)", this.Play(10, look));
+        look.target.position = new Vector3(10, 5, 5);
         look.smooth = false;
-        Assert.Equal("(0.00, 0.71, 0.00, 0.71)", this.Play(1 / 60f, look));
+        Assert.Equal("(0.00, 0.00, 0.00, 1.00)", this.Play(10.02f, look));
     }
 }

@@ -93,6 +93,8 @@ public record struct Quaternion(N.Quaternion q)
     public static Quaternion LookRotation(Vector3 forward) => new(N.Quaternion.CreateFromRotationMatrix(
         N.Matrix4x4.CreateWorld(N.Vector3.Zero, -new N.Vector3(forward.x, forward.y, forward.z), N.Vector3.UnitY)));
 
+    public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new(N.Quaternion.Slerp(a.q, b.q, t));
+
     public override string ToString() => $"({this.q.X:F2}, {this.q.Y:F2}, {this.q.Z:F2}, {this.q.W:F2})";
 }
 
