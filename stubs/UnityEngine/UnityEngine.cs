@@ -124,9 +124,10 @@ public static class GUI
 
     public static void Box(Rect position, string text)
     {
-        if ($"box {position} {text}" != shown)
+        string box = $"box {position} {text}";
+        if (box != shown)
         {
-            PlayerLoop.Print(shown = $"box {position} {text}");
+            PlayerLoop.Print(shown = box);
         }
     }
 }
