@@ -22,7 +22,7 @@ public class TimeENDgood : MonoBehaviour
     public virtual void OnGUI()
     {
         // This is a 220 by 50 box with its corner 25 pixels above and left of screen centre.
-        GUI.Box(new Rect((float)((int)(Screen.width / 2) - 25), (float)((int)(Screen.height / 2) - 25), (float)220, (float)50), "Уровень 2 пройден!");
+        GUI.Box(new Rect(Screen.width / 2 - 25, Screen.height / 2 - 25, 220, 50), "Уровень 2 пройден!");
     }
 
     public virtual void DestroyNow()
